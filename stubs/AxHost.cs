@@ -14,7 +14,6 @@ namespace AxCodeSense
 	{
 		private readonly Guid m_clsid;
 		private Control m_ocx;
-		private AboutBoxDelegate m_aboutBox;
 
 		public delegate void AboutBoxDelegate();
 
@@ -28,16 +27,8 @@ namespace AxCodeSense
 		[AttributeUsage(AttributeTargets.Class, Inherited = false)]
 		public sealed class ClsidAttribute : Attribute
 		{
-			private readonly string m_strClsid;
-
 			public ClsidAttribute(string strClsid)
 			{
-				m_strClsid = strClsid;
-			}
-
-			public string Value
-			{
-				get { return m_strClsid; }
 			}
 		}
 
@@ -89,9 +80,9 @@ namespace AxCodeSense
 			set { base.Enabled = value; }
 		}
 
+		// The designer's About verb that would call it is not rebuilt.
 		protected void SetAboutBoxDelegate(AboutBoxDelegate d)
 		{
-			m_aboutBox = d;
 		}
 
 		protected bool PropsValid()

@@ -646,7 +646,8 @@ namespace CodeSense
 			}
 		}
 
-		// Scrolls the text box so that lLine is its top line.
+		// Scrolls the text box so that lLine is its top line. The text box keeps its caret in view, so a
+		// caret that the scroll leaves out of view moves to that line.
 		private void ScrollTo(int lLine)
 		{
 			bool bSyncing = m_bSyncing;
@@ -655,11 +656,15 @@ namespace CodeSense
 			ScrollToCaret();
 			Select(Offset(Clamp(Pos(lLine, 0))), 0);
 			ScrollToCaret();
+			m_bSyncing = bSyncing;
 			if (m_caret.LineNo >= lLine && m_caret.LineNo < lLine + GetVisibleLineCount(CurrentView, true))
 			{
 				ShowSel(false);
 			}
-			m_bSyncing = bSyncing;
+			else
+			{
+				SetSelection(Pos(lLine, 0), Pos(lLine, 0), false);
+			}
 		}
 
 		private int LineHeight()

@@ -216,14 +216,11 @@ namespace CodeSense
 	// The same values as System.Windows.Forms.BorderStyle, which shows them.
 	public enum cmBorderStyle
 	{
-		cmBorderNone = 0,
-		cmBorderThin = 1,
-		cmBorder3D = 2
+		cmBorderNone = 0
 	}
 
 	public enum cmColorItem
 	{
-		cmClrWindow = 0,
 		cmClrText = 2
 	}
 

@@ -26,18 +26,25 @@ namespace AxCodeSense.Tests
 		// Hands the editor's window the messages that a key stroke makes.
 		public void Type(Keys key, char ch)
 		{
-			Send(0x100, (int)key);
+			Send(0x100, (int)key, 0);
 			if (ch != '\0')
 			{
-				Send(0x102, ch);
+				Send(0x102, ch, 0);
 			}
-			Send(0x101, (int)key);
+			Send(0x101, (int)key, 0);
 		}
 
-		private void Send(int msg, int wParam)
+		// Hands the editor's window the messages of a click of the left or the right button at x, y.
+		public void Click(bool bRight, int x, int y)
+		{
+			Send(bRight ? 0x204 : 0x201, bRight ? 2 : 1, y << 16 | x);
+			Send(bRight ? 0x205 : 0x202, 0, y << 16 | x);
+		}
+
+		private void Send(int msg, int wParam, int lParam)
 		{
 			Control window = Control.FromHandle(new IntPtr(editor.hWnd));
-			object[] args = { Message.Create(window.Handle, msg, new IntPtr(wParam), IntPtr.Zero) };
+			object[] args = { Message.Create(window.Handle, msg, new IntPtr(wParam), new IntPtr(lParam)) };
 			typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, args);
 		}
 
