@@ -47,10 +47,6 @@ namespace AxCodeSense
 
 			public ConnectionPointCookie(object source, object sink, Type eventInterface)
 			{
-				if (!eventInterface.IsInstanceOfType(sink))
-				{
-					throw new InvalidCastException("The sink does not implement " + eventInterface.Name + ".");
-				}
 				m_source = (ISinkSource)source;
 				m_sink = sink;
 				m_source.Advise(sink);
@@ -110,10 +106,6 @@ namespace AxCodeSense
 		protected override void OnHandleCreated(EventArgs e)
 		{
 			base.OnHandleCreated(e);
-			if (m_ocx != null)
-			{
-				return;
-			}
 			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type[] types;

@@ -308,33 +308,34 @@ namespace CodeSense
 				}
 				return true;
 			}
+			Keys keyCode = keyData & Keys.KeyCode;
+			if ((keyCode == Keys.Back || keyCode == Keys.Delete) && keyData != (Keys.Shift | Keys.Delete))
+			{
+				if (Compare(m_anchor, m_caret) != 0)
+				{
+					DeleteSel();
+				}
+				else if (Offset(m_caret) > 0 || keyCode == Keys.Delete)
+				{
+					Replace(FromOffset(Offset(m_caret) + (keyCode == Keys.Back ? -1 : 1)), m_caret, "", true);
+				}
+				return true;
+			}
 			switch (keyData)
 			{
-				case Keys.Back:
-				case Keys.Delete:
-					if (Compare(m_anchor, m_caret) != 0)
-					{
-						DeleteSel();
-					}
-					else
-					{
-						int lOffset = Offset(m_caret) + (keyData == Keys.Back ? -1 : 1);
-						if (lOffset >= 0)
-						{
-							Replace(FromOffset(lOffset), m_caret, "", true);
-						}
-					}
-					return true;
 				case Keys.Insert:
 					Overtype = !Overtype;
 					return true;
 				case Keys.Control | Keys.C:
+				case Keys.Control | Keys.Insert:
 					self.Copy();
 					return true;
 				case Keys.Control | Keys.X:
+				case Keys.Shift | Keys.Delete:
 					self.Cut();
 					return true;
 				case Keys.Control | Keys.V:
+				case Keys.Shift | Keys.Insert:
 					self.Paste();
 					return true;
 				case Keys.Control | Keys.Z:
