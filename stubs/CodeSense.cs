@@ -416,8 +416,7 @@ namespace CodeSense
 		// The buffer as the text box holds it, with LF line ends.
 		private string Flat()
 		{
-			List<string> texts = m_lines.ConvertAll(line => line.strText);
-			return string.Join("\n", texts.ToArray());
+			return GetRange(Pos(0, 0), EndPos(), "\n");
 		}
 
 		private int Offset(Position pos)
@@ -881,7 +880,7 @@ namespace CodeSense
 		{
 			if (CanCut())
 			{
-				Clipboard.SetText(SelText);
+				((ICodeSense)this).Copy();
 				DeleteSel();
 			}
 		}

@@ -187,10 +187,11 @@ namespace CodeSense
 					}
 					return;
 				case cmCommand.cmCmdGotoLine:
-					bDone = cmdData is IConvertible && Convert.ToInt32(cmdData) >= 0 && Convert.ToInt32(cmdData) < m_lines.Count;
+					int lLine = cmdData is IConvertible ? Convert.ToInt32(cmdData) : -1;
+					bDone = lLine >= 0 && lLine < m_lines.Count;
 					if (bDone)
 					{
-						SetCaretPos(Convert.ToInt32(cmdData), 0);
+						SetCaretPos(lLine, 0);
 					}
 					break;
 				case cmCommand.cmCmdRecordMacro:
