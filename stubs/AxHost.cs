@@ -136,10 +136,11 @@ namespace AxCodeSense
 			Controls.Add(m_ocx);
 		}
 
-		// The control's window goes first, so that its Destroy event still reaches the sink.
+		// The control's window goes first, so that its Destroy event still reaches the sink. While the
+		// handle is only recreated, the control and its text stay.
 		protected override void OnHandleDestroyed(EventArgs e)
 		{
-			if (m_ocx != null)
+			if (m_ocx != null && !RecreatingHandle)
 			{
 				m_ocx.Dispose();
 				m_ocx = null;

@@ -252,7 +252,7 @@ namespace CodeSense
 			}
 			else if (ch == '\t' && ExpandTabs)
 			{
-				ReplaceSel(new string(' ', TabSize - BufferColToViewCol(m_caret.LineNo, m_caret.ColNo) % TabSize));
+				ReplaceSel(new string(' ', TabSize - BufferColToViewCol(SelStart.LineNo, SelStart.ColNo) % TabSize));
 			}
 			else if (ch == '\t' || !char.IsControl(ch))
 			{
@@ -325,6 +325,12 @@ namespace CodeSense
 			{
 				case Keys.Insert:
 					Overtype = !Overtype;
+					return true;
+				// Mono's text box would type a tab into its own copy and move the caret.
+				case Keys.Tab:
+					OnKeyPress(new KeyPressEventArgs('\t'));
+					return true;
+				case Keys.Shift | Keys.Tab:
 					return true;
 				case Keys.Control | Keys.C:
 				case Keys.Control | Keys.Insert:
@@ -462,6 +468,7 @@ namespace CodeSense
 		}
 
 		// Replaces the text from start to end and leaves the caret after it; false where ReadOnly refuses.
+		// Replacing nothing with nothing is no edit.
 		private bool Replace(Position start, Position end, string strText, bool bRecord)
 		{
 			if (ReadOnly)
@@ -477,6 +484,10 @@ namespace CodeSense
 				end = swap;
 			}
 			string strOld = GetRange(start, end, "\n");
+			if (strOld.Length == 0 && string.IsNullOrEmpty(strText))
+			{
+				return true;
+			}
 			string[] parts = SplitLines(strText);
 			string strSuffix = m_lines[end.LineNo].strText.Substring(end.ColNo);
 			m_lines[start.LineNo].strText = m_lines[start.LineNo].strText.Substring(0, start.ColNo) + parts[0];
@@ -667,6 +678,7 @@ namespace CodeSense
 			Raise(s => s.DeleteLine(this, lLine, line.lItemData));
 			if (m_lines.Count == 1)
 			{
+				m_lines[0] = new Line(line.strText);
 				Replace(Pos(0, 0), EndPos(), "", true);
 				return;
 			}

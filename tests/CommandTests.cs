@@ -149,6 +149,10 @@ namespace AxCodeSense.Tests
 				Array lines = new[] { 0, 2 };
 				editor.SetAllBookmarks(ref lines);
 				Assert.True(editor.GetBookmark(0) && editor.GetBookmark(2) && !editor.GetBookmark(3));
+				editor.Text = "only";
+				editor.SetItemData(0, 7);
+				editor.DeleteLine(0);
+				Assert.Equal(0, editor.GetItemData(0));
 			}
 		}
 

@@ -31,6 +31,8 @@ namespace AxCodeSense.Tests
 				Assert.Equal("midXdle\r\nBeta\r\nend", editor.Text);
 				Assert.Equal(editor.Text.Length, editor.TextLength);
 				Assert.Equal(4, editor.GetLineLength(1));
+				f.form.ShowInTaskbar = false;
+				Assert.Equal("midXdle\r\nBeta\r\nend", editor.Text);
 			}
 		}
 
@@ -172,6 +174,7 @@ namespace AxCodeSense.Tests
 					AxCodeSense editor = f.editor;
 					File.WriteAllText(strPath, "first\nsecond");
 					editor.OpenFile(strPath);
+					editor.DeleteSel();
 					Assert.Equal(2, editor.LineCount);
 					Assert.Equal("second", editor.GetLine(1));
 					Assert.False(editor.Modified);

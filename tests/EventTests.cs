@@ -62,6 +62,14 @@ namespace AxCodeSense.Tests
 				editor.SetCaretPos(0, 0);
 				f.Type(Keys.C, 'c');
 				Assert.Equal("c\r\nb", editor.Text);
+				editor.Overtype = false;
+				f.Type(Keys.Tab, '\t');
+				Assert.Equal("c\t\r\nb", editor.Text);
+				editor.ExpandTabs = true;
+				editor.TabSize = 4;
+				editor.SetSel(new Range { StartLineNo = 1, StartColNo = 0, EndLineNo = 1, EndColNo = 1 }, false);
+				f.Type(Keys.Tab, '\t');
+				Assert.Equal("c\t\r\n    ", editor.Text);
 			}
 		}
 
